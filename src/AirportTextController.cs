@@ -71,6 +71,7 @@ public class AirportTextController : MonoBehaviour
         // Starts at the smallest allowed bribe, 10, rather than at zero.
         walletSlider.value = walletSlider.minValue;
         hustlerText.enabled = false;
+        hustlerEquipped = false;
     }
 
     private void FixedUpdate()
@@ -247,8 +248,7 @@ public class AirportTextController : MonoBehaviour
     {
 
         text.text = "You have just hired your very first Professional Hustler!\nHustlers appear throughout the game and can also be bought from the store. They cost a bit, but can also save you loads.\nProviding, of course, that you equip the right one for the right stage...\n\nPress any key to continue.";
-        // Set every frame while this screen shows; nothing in this class ever sets it back to
-        // false, so a replay keeps the hustler.
+        // Set every frame while this screen shows; Start sets it back to false for a replay.
         hustlerEquipped = true;
 
         if (Input.anyKeyDown)
@@ -482,8 +482,6 @@ public class AirportTextController : MonoBehaviour
         minimumBribe = 50f;
 
 
-         // H is offered in the text, but no branch reads it, so pressing it leaves the state
-         // unchanged.
          if (Input.GetKeyDown(KeyCode.Space))
         {
             if (walletSlider.value >= minimumBribe)
@@ -498,6 +496,12 @@ public class AirportTextController : MonoBehaviour
         else if(Input.GetKeyDown(KeyCode.I))
         {
             myState = States.freedom_0;
+        }
+        else if(Input.GetKeyDown(KeyCode.H))
+        {
+            // A successful haggle goes free, as a big enough bribe does; a failed one goes to the office.
+            haggle = Random.Range(0, 2);
+            myState = haggle == 0 ? States.freedom_0 : States.office_1;
         }
 
 
@@ -560,7 +564,7 @@ public class AirportTextController : MonoBehaviour
     void state_freedom_0()
     {
         text.text = "He thanks you, returns your passport and waves you on\n" +
-        "Congratulations! You have made it out of the airport, after losing only $xxx to corruption!" + "\n" +
+        "Congratulations! You have made it out of the airport, after losing only $" + bribesPaid + " to corruption!" + "\n" +
         "\n"+
         "Press Space to play the next level";
         if (Input.GetKeyDown(KeyCode.Space))
@@ -588,9 +592,8 @@ public class AirportTextController : MonoBehaviour
         "Press Space to replay, or Q to Quit.";
         if (Input.GetKeyDown(KeyCode.Space))
         {
-            // Replay does not restore the wallet, hustlerEquipped or the slider, so a new run
-            // starts with whatever the last one left.
-            myState = States.start_game;
+            // A replay starts as the first run does.
+            Start();
         } else if(Input.GetKeyDown(KeyCode.Q))
         {
             // Quit has no effect in the editor; it only closes a built player.

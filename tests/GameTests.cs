@@ -92,6 +92,29 @@ public class GameTests
     }
 
     [Fact]
+    public void FreedomScreenShowsTheAmountLost()
+    {
+        Assert.Contains("after losing only $20 to corruption!", Airport(ToCustoms + "b b"));
+    }
+
+    [Fact]
+    public void HaggleLeavesSmallChangeForFreedomOrTheOffice()
+    {
+        string haggled = Airport(ToCustoms + "s b h");
+        Assert.True(haggled.Contains(Freedom) || haggled.Contains("You approach him with $50"), haggled);
+    }
+
+    [Fact]
+    public void ReplayStartsAsTheFirstRunDoes()
+    {
+        string replay = Airport(ToCustoms + "b space 60 space space space");
+        Assert.Contains(Welcome, replay);
+        Assert.Contains("You have $180", replay);
+        Assert.Contains("Bribe 10", replay);
+        Assert.Contains(NoHustler, Airport(ToCustomsWithHustler + "b space space space space w d e"));
+    }
+
+    [Fact]
     public void NightSceneKeepsItsOpeningText()
     {
         Assert.Contains("2:37am", Play("night", ""));
