@@ -266,10 +266,11 @@ public class AirportTextController : MonoBehaviour
         "\"Welcome back Oga. What did you bring for us?\" she asks as she checks your passport.\n\n" +
         "Press \"D\" to Dash her $10,\"E\" to Enable Professional Hustler or \"N\" to give Nothing.";
 
-        // Dash and Nothing both lead to arrival, and neither changes the wallet.
+        // Dash and Nothing both lead to arrival; only Dash takes $10 from the wallet.
         if(Input.GetKeyDown(KeyCode.D))
         {
             myState = States.arrival;
+            walletSlider.maxValue = walletSlider.maxValue - 10f;
         }
         else if (Input.GetKeyDown(KeyCode.N))
         {
@@ -351,9 +352,7 @@ public class AirportTextController : MonoBehaviour
         if (Input.GetKeyDown(KeyCode.B))
         {
             myState = States.freedom_0;
-            // Only the B key deducts money here; a slider bribe confirmed with Space leaves
-            // maxValue unchanged.
-            walletSlider.maxValue = 160f;
+            walletSlider.maxValue = walletSlider.maxValue - 20f;
         }
         else if (Input.GetKeyDown(KeyCode.S))
         {
@@ -367,6 +366,7 @@ public class AirportTextController : MonoBehaviour
             if (walletSlider.value >= minimumBribe)
             {
                 myState = States.freedom_0;
+                walletSlider.maxValue = walletSlider.maxValue - walletSlider.value;
             }
             else if (walletSlider.value < minimumBribe)
             {
@@ -395,6 +395,7 @@ public class AirportTextController : MonoBehaviour
         if (Input.GetKeyDown(KeyCode.B))
         {
             myState = States.skinny_1;
+            walletSlider.maxValue = walletSlider.maxValue - 20f;
         }
         else if(Input.GetKeyDown(KeyCode.S))
         {
@@ -403,18 +404,18 @@ public class AirportTextController : MonoBehaviour
         else if(Input.GetKeyDown(KeyCode.Space))
         {
             myState = States.freedom_0;
-            // Example: with 180 and the slider at 60, maxValue becomes 120, and the slider value
-            // is clamped to no more than the new maximum.
-            walletSlider.maxValue = walletSlider.maxValue - walletSlider.value;
         }
         
-        // Runs after the deduction above on the same Space press, so it compares against the
-        // clamped slider value and can replace freedom_0 with office_0.
+        // Runs after the chain above on the same Space press and takes the bribe only when it is
+        // enough; a smaller one leads to office_0 and stays in the wallet.
         if (Input.GetKeyDown(KeyCode.Space))
         {
                         if (walletSlider.value >= minimumBribe)
             {
                 myState = States.freedom_0;
+                // Example: with 180 and the slider at 60, maxValue becomes 120, and the slider value
+                // is clamped to no more than the new maximum.
+                walletSlider.maxValue = walletSlider.maxValue - walletSlider.value;
             }
             else if (walletSlider.value < minimumBribe)
             {
@@ -438,6 +439,7 @@ public class AirportTextController : MonoBehaviour
         if (Input.GetKeyDown(KeyCode.B))
         {
             myState = States.skinny_1;
+            walletSlider.maxValue = walletSlider.maxValue - 10f;
             
         }
         else if(Input.GetKeyDown(KeyCode.S))
@@ -450,10 +452,12 @@ public class AirportTextController : MonoBehaviour
             if (walletSlider.value >= minimumBribe)
             {
                 myState = States.freedom_0;
+                walletSlider.maxValue = walletSlider.maxValue - walletSlider.value;
             }
             else if(walletSlider.value >= 20f && walletSlider.value < 50f)
             {
                 myState = States.skinny_1;
+                walletSlider.maxValue = walletSlider.maxValue - walletSlider.value;
             }
              else if (walletSlider.value < minimumBribe)
             {
@@ -487,6 +491,7 @@ public class AirportTextController : MonoBehaviour
             if (walletSlider.value >= minimumBribe)
             {
                 myState = States.freedom_0;
+                walletSlider.maxValue = walletSlider.maxValue - walletSlider.value;
             }
              else if (walletSlider.value < minimumBribe)
             {
@@ -513,7 +518,7 @@ public class AirportTextController : MonoBehaviour
         "\n" +
         "Press B to Bribe him $50 or L to let him Leave";
 
-        // Neither bribe branch in the office states changes the wallet.
+        // B here only offers the $50; office_1 and office_2 take their bribes from the wallet.
         if (Input.GetKeyDown(KeyCode.B))
         {
             myState = States.office_1;
@@ -536,6 +541,7 @@ public class AirportTextController : MonoBehaviour
         if (Input.GetKeyDown(KeyCode.B))
         {
             myState = States.freedom_0;
+            walletSlider.maxValue = walletSlider.maxValue - 100f;
 
         }
         else if (Input.GetKeyDown(KeyCode.L))
@@ -552,6 +558,7 @@ public class AirportTextController : MonoBehaviour
         if (Input.GetKeyDown(KeyCode.B))
         {
             myState = States.freedom_0;
+            walletSlider.maxValue = walletSlider.maxValue - 50f;
 
         }
         else if(Input.GetKeyDown(KeyCode.A))

@@ -57,6 +57,14 @@ public class TextControl : MonoBehaviour
         {
             myState = States.bedroom;
         }
+        else if(Input.GetKeyDown(KeyCode.I))
+        {
+            myState = States.parlour;
+        }
+        else if(Input.GetKeyDown(KeyCode.R))
+        {
+            myState = States.roomie;
+        }
         
     }
 
@@ -69,10 +77,10 @@ public class TextControl : MonoBehaviour
         "Press I to investigate the Noise, or R to check if Idris is in his room.";
 
         // Both targets have no handler, so either key leaves the last text on screen for good.
-        if(Input.GetKeyDown(KeyCode.N))
+        if(Input.GetKeyDown(KeyCode.I))
         {
             myState = States.parlour;
-        } else if(Input.GetKeyDown(KeyCode.I))
+        } else if(Input.GetKeyDown(KeyCode.R))
         {
             myState = States.roomie;
         }

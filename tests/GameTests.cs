@@ -13,7 +13,7 @@ public class GameTests
     const string Office = "takes you into an office";
     const string Freedom = "He thanks you, returns your passport and waves you on";
     // The lines a player types from the welcome screen to customs, without and with the hustler.
-    const string ToCustoms = "space w d d ";
+    const string ToCustoms = "space w d n ";
     const string ToCustomsWithHustler = "space w a space e space ";
 
     // Plays the lines, separated by spaces, from the level's first screen.
@@ -30,6 +30,14 @@ public class GameTests
     static string Airport(string lines)
     {
         return Play("airport", lines);
+    }
+
+    // Plays the airport and checks the screen it reaches and the wallet left there.
+    static void AssertReaches(string lines, string story, int wallet)
+    {
+        string screen = Airport(lines);
+        Assert.Contains(story, screen);
+        Assert.Contains("You have $" + wallet, screen);
     }
 
     [Fact]
@@ -61,23 +69,20 @@ public class GameTests
     [Fact]
     public void BigOfficerTakesTwentyOrSendsYouToTheSkinnyOne()
     {
-        string paid = Airport(ToCustoms + "b b");
-        Assert.Contains(Freedom, paid);
-        Assert.Contains("You have $160", paid);
+        AssertReaches(ToCustoms + "b b", Freedom, 160);
         Assert.Contains(Almost, Airport(ToCustoms + "b space"));
-        string enough = Airport(ToCustoms + "b space 60 space");
-        Assert.Contains(Freedom, enough);
-        Assert.Contains("You have $120", enough);
-        string tooLittle = Airport(ToCustoms + "b space 30 space");
-        Assert.Contains(Office, tooLittle);
-        Assert.Contains("You have $150", tooLittle);
+        AssertReaches(ToCustoms + "b 30 space", Freedom, 150);
+        AssertReaches(ToCustoms + "b space 60 space", Freedom, 120);
+        AssertReaches(ToCustoms + "b space 30 space", Office, 180);
     }
 
     [Fact]
     public void SkinnyOfficerWeighsTheSliderBribe()
     {
-        Assert.Contains(Freedom, Airport(ToCustoms + "s 50 space"));
-        Assert.Contains(SmallChange, Airport(ToCustoms + "s 20 space"));
+        AssertReaches(ToCustoms + "s 50 space", Freedom, 130);
+        AssertReaches(ToCustoms + "s 20 space", SmallChange, 160);
+        AssertReaches(ToCustoms + "s b", SmallChange, 170);
+        AssertReaches(ToCustoms + "s b 50 space", Freedom, 120);
         Assert.Contains(Office, Airport(ToCustoms + "s 19 space"));
         Assert.Contains(Freedom, Airport(ToCustomsWithHustler + "s e"));
     }
@@ -86,8 +91,8 @@ public class GameTests
     public void OfficeAndEndingsLeadToTheNextLevel()
     {
         Assert.Contains("without paying a single bribe", Airport(ToCustoms + "s s l a"));
-        Assert.Contains(Freedom, Airport(ToCustoms + "s s b b"));
-        Assert.Contains(Freedom, Airport(ToCustoms + "s s l b"));
+        AssertReaches(ToCustoms + "s s b b", Freedom, 80);
+        AssertReaches(ToCustoms + "s s l b", Freedom, 130);
         Assert.Contains("Press Space to replay, or Q to Quit.", Airport(ToCustoms + "s s l b space"));
     }
 
@@ -114,10 +119,25 @@ public class GameTests
         Assert.Contains(NoHustler, Airport(ToCustomsWithHustler + "b space space space space w d e"));
     }
 
+    // The state the night scene logged last: its screen stays the same, as no state after bedroom has a handler.
+    static string NightState(string lines)
+    {
+        var stderr = System.Console.Error;
+        var log = new System.IO.StringWriter();
+        System.Console.SetError(log);
+        Play("night", lines);
+        System.Console.SetError(stderr);
+        return log.ToString().Trim().Split('\n')[^1].Trim();
+    }
+
     [Fact]
-    public void NightSceneKeepsItsOpeningText()
+    public void NightSceneFollowsTheKeysItsPromptNames()
     {
         Assert.Contains("2:37am", Play("night", ""));
         Assert.Contains("2:37am", Play("night", "space i"));
+        Assert.Equal("parlour", NightState("i"));
+        Assert.Equal("roomie", NightState("r"));
+        Assert.Equal("parlour", NightState("space i"));
+        Assert.Equal("roomie", NightState("space r"));
     }
 }
