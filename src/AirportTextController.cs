@@ -454,7 +454,7 @@ public class AirportTextController : MonoBehaviour
                 myState = States.freedom_0;
                 walletSlider.maxValue = walletSlider.maxValue - walletSlider.value;
             }
-            else if(walletSlider.value >= 20f && walletSlider.value < 50f)
+            else if(walletSlider.value >= 20f && walletSlider.value < minimumBribe)
             {
                 myState = States.skinny_1;
                 walletSlider.maxValue = walletSlider.maxValue - walletSlider.value;
